@@ -20,6 +20,7 @@ using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using OfficeOpenXml.Table;
 using System.Net.Http;
+using System.Threading;
 using File = System.IO.File;
 using Microsoft.Win32;
 
@@ -57,6 +58,8 @@ namespace Salesforce_Data_Dictionary_Creator
 		private DescribeGlobalResult dgr;
 		private DescribeGlobalSObjectResult[] sObjResults;
 		private DescribeSObjectResult[] describeSObjectResults;
+
+		public event PropertyChangedEventHandler PropertyChanged;
 
 		// Colors: https://www.materialui.co/colors
 		public Color HeaderBackgroundColor = Color.FromArgb(255, 67, 67, 67);
@@ -105,6 +108,69 @@ namespace Salesforce_Data_Dictionary_Creator
         {
             get { return BackgroundCheckComplete; }
         }
+		public static bool LicenseActivated = false;
+		public static bool BackgroundCheckComplete = false;
+		public static string LicenseExpirationDate = "";     // The licence's expiry when active, else the LicensingMessage* that fits
+
+		// Asks the vendor's licence service; its reply is a status line (active, inactive, blacklist or update), then the expiry date when active
+		public static void ValidateLicense(string email, string serial)
+		{
+			LicenseActivated = false;
+			try
+			{
+				using (HttpClient client = new HttpClient())
+				{
+					client.Timeout = TimeSpan.FromSeconds(Settings.S_Network_Timeout);
+					FormUrlEncodedContent request = new FormUrlEncodedContent(new Dictionary<string, string> {
+						{ "email", email }, { "serial", serial }, { "version", Current_Version.ToString() } });
+					HttpResponseMessage response = client.PostAsync(Author_Website + "/license", request).Result;
+					response.EnsureSuccessStatusCode();
+					string[] reply = response.Content.ReadAsStringAsync().Result.Split('\n');
+					switch (reply[0].Trim())
+					{
+						case "active":
+							LicenseExpirationDate = reply.Length > 1 ? reply[1].Trim() : "";
+							LicenseActivated = true;
+							break;
+						case "blacklist":
+							LicenseExpirationDate = LicensingMessageBlacklist + Author_Website;
+							break;
+						case "update":
+							LicenseExpirationDate = LicensingMessageUpdate + Author_Website;
+							break;
+						default:
+							LicenseExpirationDate = LicensingMessageInactive;
+							break;
+					}
+				}
+			}
+			catch (Exception)
+			{
+				LicenseExpirationDate = LicensingMessageUnknown;
+			}
+		}
+		// Checks the saved licence, if there is one, on a background thread
+		private void BackgroundLicenseActivation()
+		{
+			Thread thread = new Thread(() =>
+			{
+				if (!string.IsNullOrEmpty(Settings.S_Licensing_Username) && !string.IsNullOrEmpty(Settings.S_Licensing_SerialNo))
+				{
+					ValidateLicense(AES_Decrypt(Settings.S_Licensing_Username), AES_Decrypt(Settings.S_Licensing_SerialNo));
+					if (LicenseActivated)
+					{
+						MessageLogAdd(LicensingMessageActive + " " + LicenseExpirationDate);
+					}
+					else if (!Settings.S_Hide_Update_Messages || !LicenseExpirationDate.StartsWith(LicensingMessageUpdate))
+					{
+						MessageLogAdd(LicenseExpirationDate);
+					}
+				}
+				BackgroundCheckComplete = true;
+			});
+			thread.IsBackground = true;
+			thread.Start();
+		}
         #endregion
 
         public int CurrentTab
@@ -201,6 +267,71 @@ namespace Salesforce_Data_Dictionary_Creator
         }
 
         // Tab 1: Event handlers for user interaction
+		private void Page1Initialize()
+		{
+			I_URL.Items.Add("https://login.salesforce.com");
+			I_URL.Items.Add("https://test.salesforce.com");
+			I_URL.SelectedIndex = 0;
+			Page1UsernameRefresh();
+		}
+		private void Page1UsernameRefresh()
+		{
+			I_Username.Items.Clear();
+			foreach (MySettings.Credentials c in Settings.S_Credentials) {
+				I_Username.Items.Add(c.S_Username);
+			}
+		}
+		private void B_Login_Click(object sender, RoutedEventArgs e)
+		{
+			Login();
+		}
+		private void AutoLogin()
+		{
+			MySettings.Credentials c = Settings.S_Credentials[0];
+			I_Username.Text = c.S_Username;
+			I_Password.Password = AES_Decrypt(c.S_Password);
+			I_URL.Text = c.S_URL;
+			Login();
+		}
+		private void Login()
+		{
+			string my_username = I_Username.Text;
+			string my_password = I_Password.Password;
+			string my_url = I_URL.Text;
+			if (my_username == "" || my_password == "") {
+				MessageLogAdd("Please enter a username and password.");
+				return;
+			}
+			if (Settings.S_Auto_Save_Credentials) {
+				MySettings.Credentials saved = new MySettings.Credentials { S_Username = my_username, S_Password = AES_Encrypt(my_password), S_URL = my_url };
+				int i = Settings.S_Credentials.FindIndex(c => c.S_Username == my_username);
+				if (i >= 0) {
+					Settings.S_Credentials[i] = saved;
+				} else {
+					Settings.S_Credentials.Add(saved);
+				}
+				SaveUserSettings();
+				Page1UsernameRefresh();
+				I_Username.Text = my_username;
+			}
+			MessageLogAdd("Logging in to " + my_url + " as " + my_username + "...");
+			try
+			{
+				sf_binding = new SforceService();
+				sf_binding.Url = my_url + "/services/Soap/u/" + API_Version;
+				sf_binding.Timeout = Settings.S_Network_Timeout * 1000;
+				lr = sf_binding.login(my_username, my_password);
+				sf_binding.Url = lr.serverUrl;
+				sf_binding.SessionHeaderValue = new SessionHeader();
+				sf_binding.SessionHeaderValue.sessionId = lr.sessionId;
+				MessageLogAdd("Logged in as " + my_username + ".");
+			}
+			catch (Exception x)
+			{
+				MessageLogAdd("Login failed: " + x.Message);
+			}
+		}
+
         private void DeleteCurrentCredentials()
 		{
 			string my_username = I_Username.Text;
@@ -431,6 +562,62 @@ namespace Salesforce_Data_Dictionary_Creator
 		}
 		#endregion events-mainwindow-PrimaryGrid
 
+		// Message log (page 1); callable from any thread
+		private void InitializeMessageBox()
+		{
+			O_MessageLog.Document = new FlowDocument(new Paragraph());
+		}
+		public void MessageLogAdd(string text)
+		{
+			Dispatcher.Invoke(() => MessageLogAppend(new Run(text)));
+		}
+		public void MessageLogAddHyperlink(string text, string linkText, string target)
+		{
+			Dispatcher.Invoke(() =>
+			{
+				Hyperlink link = new Hyperlink(new Run(linkText));
+				link.Click += (sender, e) => Process.Start(target);
+				MessageLogAppend(new Run(text + " "), link);
+			});
+		}
+		private void MessageLogAppend(params Inline[] line)
+		{
+			Paragraph log = (Paragraph)O_MessageLog.Document.Blocks.FirstBlock;
+			if (log.Inlines.Count > 0) {
+				log.Inlines.Add(new LineBreak());
+			}
+			log.Inlines.AddRange(line);
+			O_MessageLog.ScrollToEnd();
+		}
+
+		// Columns (page 3): every member of a Salesforce field, and the custom columns of the field map
+		private void ListColumns()
+		{
+			foreach (System.Reflection.PropertyInfo member in typeof(sf_partner.Field).GetProperties()) {
+				MasterColumnList.Add(new SFColumn(true, member.Name));
+			}
+			foreach (string column in FieldMapColumns) {
+				if (column.StartsWith("cust_")) {
+					MasterColumnList.Add(new SFColumn(true, column));
+				}
+			}
+		}
+		private void SaveDefaultColumns()
+		{
+			Settings.S_Default_Columns = MasterColumnList.Where(c => c.IsSelected).Select(c => c.name).ToList();
+		}
+		private void ApplyFieldMap()
+		{
+			foreach (SFColumn c in MasterColumnList) {
+				if (Settings.S_Export_Style == "Field Map") {
+					c.IsSelected = FieldMapColumns.Contains(c.name);
+				} else {
+					c.IsSelected = Settings.S_Default_Columns.Contains(c.name);
+				}
+			}
+			I_Columns.Items.Refresh();
+		}
+
 		#region events-generic
 		// Control is simply if the checked === true, it is handled as such without repeating it everywhere else
 		private static bool getChecked(Nullable<bool> theCheckbox)
@@ -441,8 +628,8 @@ namespace Salesforce_Data_Dictionary_Creator
 		public static string AES_Encrypt(String input)
 		{
 			if (input == "") { return ""; }
-			String AESKeyToEncryptString = aes_private + f_left(Settings.Salt, 2);            // Must be exactly 8
-			String AESKeyToHashString = aes_public + f_right(Settings.Salt, 2);      // Must be exactly 8
+			String AESKeyToEncryptString = aes_private + f_left(Settings.S_Salt, 2);            // Must be exactly 8
+			String AESKeyToHashString = aes_public + f_right(Settings.S_Salt, 2);      // Must be exactly 8
 			if (AESKeyToEncryptString.Length != 8 || AESKeyToHashString.Length != 8) { return ""; }
 
 			try
@@ -472,8 +659,8 @@ namespace Salesforce_Data_Dictionary_Creator
 		{
 			// AES License and User Credentials
 			if (input == "") { return ""; }
-			String AESKeyToEncryptString = aes_private + f_left(Settings.Salt, 2);            // Must be exactly 8
-			String AESKeyToHashString = aes_public + f_right(Settings.Salt, 2);      // Must be exactly 8
+			String AESKeyToEncryptString = aes_private + f_left(Settings.S_Salt, 2);            // Must be exactly 8
+			String AESKeyToHashString = aes_public + f_right(Settings.S_Salt, 2);      // Must be exactly 8
 			if (AESKeyToEncryptString.Length != 8 || AESKeyToHashString.Length != 8) { return ""; }
 
 			try
