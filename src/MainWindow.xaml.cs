@@ -329,6 +329,102 @@ namespace Salesforce_Data_Dictionary_Creator
 			catch (Exception x)
 			{
 				MessageLogAdd("Login failed: " + x.Message);
+				return;
+			}
+			try
+			{
+				dgr = sf_binding.describeGlobal();
+				sObjResults = dgr.sobjects;
+				FillObjectList();
+				ShowPage(2);
+				MessageLogAdd(MasterObjectList.Count + " objects listed.");
+			}
+			catch (Exception x)
+			{
+				MessageLogAdd("Listing objects failed: " + x.Message);
+			}
+		}
+		// Save the include boxes and refill the object list, once they have been left alone for ms_refresh_delay
+		private void I_Include_Changed(object sender, RoutedEventArgs e)
+		{
+			last_action = DateTime.UtcNow;
+			if (waiting_for_refresh) {
+				return;
+			}
+			waiting_for_refresh = true;
+			Thread thread = new Thread(() =>
+			{
+				while ((DateTime.UtcNow - last_action).TotalMilliseconds < ms_refresh_delay) {
+					Thread.Sleep(100);
+				}
+				Dispatcher.Invoke(() =>
+				{
+					waiting_for_refresh = false;
+					Settings.S_Include_All_Salesforce_Objects = getChecked(I_Include_All_Salesforce_Objects.IsChecked);
+					Settings.S_Include_Standard = getChecked(I_Include_Standard.IsChecked);
+					Settings.S_Include_Custom = getChecked(I_Include_Custom.IsChecked);
+					Settings.S_Include_Managed = getChecked(I_Include_Managed.IsChecked);
+					Settings.S_Include_Knowledge = getChecked(I_Include_Knowledge.IsChecked);
+					Settings.S_Include_Special = getChecked(I_Include_Special.IsChecked);
+					SaveUserSettings();
+					FillObjectList();
+				});
+			});
+			thread.IsBackground = true;
+			thread.Start();
+		}
+		// Tab 2: the objects of describeGlobal that the include settings let through, in f_object_sort order
+		private void FillObjectList()
+		{
+			MasterObjectList.Clear();
+			if (sObjResults != null) {
+				foreach (DescribeGlobalSObjectResult o in sObjResults.OrderBy(f_object_sort)) {
+					string category = f_object_category(o);
+					if (IsIncluded(category)) {
+						MasterObjectList.Add(new SFObject { name = o.name, category = category });
+					}
+				}
+			}
+			I_Objects.Items.Refresh();
+		}
+		private static bool IsIncluded(string category)
+		{
+			if (Settings.S_Include_All_Salesforce_Objects) { return true; }
+			switch (category)
+			{
+				case "Standard":
+					return Settings.S_Include_Standard;
+				case "Custom":
+				case "Custom Setting":
+				case "Custom Metadata Type":
+					return Settings.S_Include_Custom;
+				case "Managed":
+				case "Managed Custom Setting":
+				case "Managed Custom Metadata Type":
+					return Settings.S_Include_Managed;
+				case "Knowledge":
+					return Settings.S_Include_Knowledge;
+				case "Special":
+					return Settings.S_Include_Special;
+			}
+			return false;
+		}
+		private void B_Page_Click(object sender, RoutedEventArgs e)
+		{
+			ShowPage(Convert.ToInt32(((Button)sender).Tag));
+		}
+		private void ShowPage(int page)
+		{
+			G_PrimaryGrid_1.Visibility = page == 1 ? Visibility.Visible : Visibility.Hidden;
+			G_PrimaryGrid_2.Visibility = page == 2 ? Visibility.Visible : Visibility.Hidden;
+			G_PrimaryGrid_3.Visibility = page == 3 ? Visibility.Visible : Visibility.Hidden;
+		}
+		// Tab 3: a checked or unchecked column is kept as a default column while the export style is Data Dictionary
+		private void I_Columns_Click(object sender, RoutedEventArgs e)
+		{
+			if (Settings.S_Export_Style == "Data Dictionary") {
+				SaveDefaultColumns();
+				SaveUserSettings();
 			}
 		}
 

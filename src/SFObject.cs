@@ -6,6 +6,8 @@ namespace Salesforce_Data_Dictionary_Creator
 	public class SFObject
 	{
 		public bool IsSelected { get; set; }
+		public string name { get; set; }
+		public string category { get; set; }     // f_object_category
 		public List<SFField> fields { get; set; } = new List<SFField>();
 	}
 }

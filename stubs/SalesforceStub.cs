@@ -63,6 +63,10 @@ namespace SalesforceStub
 			{
 				answer = Login((string)call.Element(sf + "username"), (string)call.Element(sf + "password"), context.Request.Url.GetLeftPart(UriPartial.Path));
 			}
+			else if (call.Name == sf + "describeGlobal")
+			{
+				answer = DescribeGlobal((string)request.Root.Descendants(sf + "sessionId").FirstOrDefault());
+			}
 			else
 			{
 				answer = Fault("UNKNOWN_EXCEPTION", "Not served by this stand-in: " + call.Name.LocalName);
@@ -88,6 +92,25 @@ namespace SalesforceStub
 			return new XElement(sf + "loginResponse", new XElement(sf + "result",
 				new XElement(sf + "serverUrl", serverUrl),
 				new XElement(sf + "sessionId", sessionId)));
+		}
+
+		XElement DescribeGlobal(string sessionId)
+		{
+			lock (sessions)
+			{
+				if (sessionId == null || !sessions.Contains(sessionId))
+				{
+					return Fault("INVALID_SESSION_ID", "Invalid Session ID found in SessionHeader: Illegal Session");
+				}
+			}
+			return new XElement(sf + "describeGlobalResponse", new XElement(sf + "result",
+				org.Elements("object").Select(o => new XElement(sf + "sobjects",
+					new XElement(sf + "name", (string)o.Attribute("name")),
+					new XElement(sf + "custom", (string)o.Attribute("custom")),
+					o.Attribute("keyPrefix") == null
+						? new XElement(sf + "keyPrefix", new XAttribute(xsi + "nil", "true"))
+						: new XElement(sf + "keyPrefix", (string)o.Attribute("keyPrefix")),
+					new XElement(sf + "customSetting", (string)o.Attribute("customSetting"))))));
 		}
 
 		static XElement Fault(string code, string message)

@@ -57,5 +57,33 @@ namespace Salesforce_Data_Dictionary_Creator.Tests
 
 			Assert.Equal("INVALID_LOGIN", refused.Code.Name);
 		}
+
+		[Fact]
+		public void DescribeGlobalListsTheOrgsObjects()
+		{
+			SforceService binding = new SforceService { Url = loginUrl };
+			LoginResult result = binding.login("reader@example.com", "stub-password-2");
+			binding.Url = result.serverUrl;
+			binding.SessionHeaderValue = new SessionHeader { sessionId = result.sessionId };
+
+			DescribeGlobalSObjectResult[] objects = binding.describeGlobal().sobjects;
+
+			Assert.Equal(7, objects.Length);
+			DescribeGlobalSObjectResult setting = Assert.Single(objects, o => o.name == "Region_Setting__c");
+			Assert.True(setting.custom && setting.customSetting);
+			Assert.Equal("a02", setting.keyPrefix);
+			Assert.Null(Assert.Single(objects, o => o.name == "AccountShare").keyPrefix);
+		}
+
+		[Fact]
+		public void DescribeGlobalRefusesASessionItNeverIssued()
+		{
+			SforceService binding = new SforceService { Url = loginUrl };
+			binding.SessionHeaderValue = new SessionHeader { sessionId = "never-issued" };
+
+			SoapException refused = Assert.Throws<SoapException>(() => binding.describeGlobal());
+
+			Assert.Equal("INVALID_SESSION_ID", refused.Code.Name);
+		}
 	}
 }

@@ -23,6 +23,15 @@ namespace Salesforce_Data_Dictionary_Creator.sf_partner {
                         password});
             return ((LoginResult)(results[0]));
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("SessionHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("", RequestNamespace="urn:partner.soap.sforce.com", ResponseNamespace="urn:partner.soap.sforce.com", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute("result")]
+        public DescribeGlobalResult describeGlobal() {
+            object[] results = this.Invoke("describeGlobal", new object[0]);
+            return ((DescribeGlobalResult)(results[0]));
+        }
     }
     
     /// <remarks/>
@@ -56,6 +65,10 @@ namespace Salesforce_Data_Dictionary_Creator.sf_partner {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:partner.soap.sforce.com")]
     public partial class DescribeGlobalResult {
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("sobjects")]
+        public DescribeGlobalSObjectResult[] sobjects { get; set; }
     }
     
     /// <remarks/>
