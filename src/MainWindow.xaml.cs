@@ -281,6 +281,15 @@ namespace Salesforce_Data_Dictionary_Creator
 				I_Username.Items.Add(c.S_Username);
 			}
 		}
+		// A saved username fills its password and login URL
+		private void I_Username_SelectionChanged(object sender, SelectionChangedEventArgs e)
+		{
+			MySettings.Credentials c = Settings.S_Credentials.Find(saved => saved.S_Username == (string)I_Username.SelectedItem);
+			if (c != null) {
+				I_Password.Password = AES_Decrypt(c.S_Password);
+				I_URL.Text = c.S_URL;
+			}
+		}
 		private void B_Login_Click(object sender, RoutedEventArgs e)
 		{
 			Login();
@@ -453,6 +462,66 @@ namespace Salesforce_Data_Dictionary_Creator
 			I_Username.SelectedIndex = -1;
 			I_Password.Password = "";
 			I_URL.SelectedIndex = 0;
+		}
+
+
+		// Main menu
+		private void M_Settings_Click(object sender, RoutedEventArgs e)
+		{
+			WindowSettings w = new WindowSettings(this, Settings);
+			if (w.ShowDialog() == true) {
+				Settings = w.Answer;
+				SaveUserSettings();
+				ApplyFieldMap();
+			}
+		}
+		private void M_Filter_Fields_Click(object sender, RoutedEventArgs e)
+		{
+			WindowFilterFields w = new WindowFilterFields(this, Settings);
+			if (w.ShowDialog() == true) {
+				Settings = w.Answer;
+				SaveUserSettings();
+			}
+		}
+		private void M_License_Click(object sender, RoutedEventArgs e)
+		{
+			MySettings decrypted = Settings.Clone();
+			decrypted.S_Licensing_Username = AES_Decrypt(decrypted.S_Licensing_Username);
+			decrypted.S_Licensing_SerialNo = AES_Decrypt(decrypted.S_Licensing_SerialNo);
+			WindowLicense w = new WindowLicense(this, decrypted);
+			if (w.ShowDialog() == true) {
+				Settings = w.GetSettings;
+				Settings.S_Licensing_Username = AES_Encrypt(Settings.S_Licensing_Username);
+				Settings.S_Licensing_SerialNo = AES_Encrypt(Settings.S_Licensing_SerialNo);
+				SaveUserSettings();
+			} else if (w.GetDelete) {
+				Settings.S_Licensing_Username = "";
+				Settings.S_Licensing_SerialNo = "";
+				LicenseActivated = false;
+				SaveUserSettings();
+			}
+		}
+		private void M_About_Click(object sender, RoutedEventArgs e)
+		{
+			new WindowAbout(this).ShowDialog();
+		}
+		private void M_Auto_Login_Click(object sender, RoutedEventArgs e)
+		{
+			Settings.S_Auto_Login = M_Auto_Login.IsChecked;
+			SaveUserSettings();
+		}
+		private void M_Auto_Save_Credentials_Click(object sender, RoutedEventArgs e)
+		{
+			Settings.S_Auto_Save_Credentials = M_Auto_Save_Credentials.IsChecked;
+			SaveUserSettings();
+		}
+		private void M_Delete_Credentials_Click(object sender, RoutedEventArgs e)
+		{
+			DeleteCurrentCredentials();
+		}
+		private void M_Delete_All_Credentials_Click(object sender, RoutedEventArgs e)
+		{
+			DeleteAllCredentials();
 		}
 
 		// Generate and read/write Settings to an XML file
