@@ -464,7 +464,6 @@ namespace Salesforce_Data_Dictionary_Creator
 			I_URL.SelectedIndex = 0;
 		}
 
-
 		// Main menu
 		private void M_Settings_Click(object sender, RoutedEventArgs e)
 		{
