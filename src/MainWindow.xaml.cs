@@ -550,8 +550,9 @@ namespace Salesforce_Data_Dictionary_Creator
 					// A new version of the program is being loaded, on which it includes features that were not in a previous version of the settings.xml file
 					if (Settings.S_Version == null || Settings.S_Version == "")
 					{
-						// Upgraded from prior to v1.02
+						// Upgraded from prior to v1.02; an empty version is read below as none, as null is
 						upgraded = "Program version changed to v" + Current_Version.ToString() + ".";
+						Settings.S_Version = null;
 					}
 					else
 					{
@@ -816,7 +817,7 @@ namespace Salesforce_Data_Dictionary_Creator
 			}
 			catch (Exception x)
 			{
-				throw new Exception(x.Message, x.InnerException);
+				throw new Exception(x.Message, x);
 			}
 		}
 		public static String AES_Decrypt(String input)
@@ -850,7 +851,7 @@ namespace Salesforce_Data_Dictionary_Creator
 			}
 			catch (Exception x)
 			{
-				throw new Exception(x.Message, x.InnerException);
+				throw new Exception(x.Message, x);
 			}
 		}
 
