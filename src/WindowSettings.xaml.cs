@@ -33,15 +33,13 @@ namespace Salesforce_Data_Dictionary_Creator
             I_Customize_Booleans.IsChecked = theSettings.S_Customize_Booleans;
             I_Customize_Booleans_True.Text = theSettings.S_Customize_Booleans_True;
             I_Customize_Booleans_False.Text = theSettings.S_Customize_Booleans_False;
-            // Unchecked does not fire when the box starts unchecked, so the enabled state, and the
-            // white of label boxes not in use, are set directly here.
+            // Unchecked does not fire when the box starts unchecked, so the enabled state is set
+            // directly here, and the Unchecked handler is run for label boxes not in use.
             I_Customize_Booleans_True.IsEnabled = theSettings.S_Customize_Booleans;
             I_Customize_Booleans_False.IsEnabled = theSettings.S_Customize_Booleans;
             if (theSettings.S_Customize_Booleans == false)
             {
-                I_Customize_Booleans_True.Background = cWhite;
-                I_Customize_Booleans_False.Background = cWhite;
-                DetermineOK();
+                I_Customize_Booleans_Unchecked(null, null);
             }
 
             I_Include_Tab_Object_Summary.IsChecked = theSettings.S_Include_Tab_Object_Summary;
