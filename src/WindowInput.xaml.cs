@@ -6,7 +6,7 @@ using System.Windows.Controls;
 namespace Salesforce_Data_Dictionary_Creator
 {
     /// <summary>
-    /// Interaction logic for windowinput.xaml
+    /// Interaction logic for WindowInput.xaml
     /// </summary>
     public partial class WindowInput : Window
     {
