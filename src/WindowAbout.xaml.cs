@@ -16,7 +16,7 @@ namespace Salesforce_Data_Dictionary_Creator
             // Owner must be set for CenterOwner to place this box over the calling window.
             Owner = owner;
 
-            this.I_Notice.Content = "Version " + 1.04.ToString() + " (2024.06.13)" + System.Environment.NewLine + System.Environment.NewLine + "Copyright(c) 2023" + System.Environment.NewLine + "All rights reserved." + System.Environment.NewLine + System.Environment.NewLine + "Contoso Labs" + System.Environment.NewLine + "support@contosolabs.example";
+            this.I_Notice.Content = "Version " + MainWindow.Current_Version.ToString() + " (" + MainWindow.Build_Date + ")" + System.Environment.NewLine + System.Environment.NewLine + "Copyright(c) 2023" + System.Environment.NewLine + "All rights reserved." + System.Environment.NewLine + System.Environment.NewLine + "Contoso Labs" + System.Environment.NewLine + "support@contosolabs.example";
         }
 
         private void I_Twitter_MouseUp(object sender, MouseButtonEventArgs e)
