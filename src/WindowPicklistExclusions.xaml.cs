@@ -33,8 +33,8 @@ namespace Salesforce_Data_Dictionary_Creator
             get
             {
                 theSettings.S_Picklist_Exclusions.Clear();
-                foreach (var entry in I_Exclusions.Items)
-                    theSettings.S_Picklist_Exclusions.Add(new MainWindow.MySettings.PicklistExclusions(((MainWindow.MySettings.PicklistExclusions)entry).IsSelected, ((MainWindow.MySettings.PicklistExclusions)entry).Default, ((MainWindow.MySettings.PicklistExclusions)entry).Value));
+                foreach (MainWindow.MySettings.PicklistExclusions entry in I_Exclusions.Items)
+                    theSettings.S_Picklist_Exclusions.Add(new MainWindow.MySettings.PicklistExclusions(entry.IsSelected, entry.Default, entry.Value));
                 return theSettings;
             }
         }
@@ -58,9 +58,9 @@ namespace Salesforce_Data_Dictionary_Creator
             if (I_Exclusions.SelectedItems.Count > 0)
             {
                 bool found = false;
-                foreach (var item in I_Exclusions.SelectedItems)
+                foreach (MainWindow.MySettings.PicklistExclusions item in I_Exclusions.SelectedItems)
                 {
-                    if (((MainWindow.MySettings.PicklistExclusions)item).Default)
+                    if (item.Default)
                     {
                         found = true;
                         break;
@@ -91,13 +91,13 @@ namespace Salesforce_Data_Dictionary_Creator
             if (e.Key == Key.Space)
             {
                 bool state = false;
-                foreach (var entry in I_Exclusions.SelectedItems)
+                foreach (MainWindow.MySettings.PicklistExclusions entry in I_Exclusions.SelectedItems)
                 {
-                    if (((MainWindow.MySettings.PicklistExclusions)entry).IsSelected == false)
+                    if (entry.IsSelected == false)
                         state = true;
                 }
-                foreach (var entry in I_Exclusions.SelectedItems)
-                    ((MainWindow.MySettings.PicklistExclusions)entry).IsSelected = state;
+                foreach (MainWindow.MySettings.PicklistExclusions entry in I_Exclusions.SelectedItems)
+                    entry.IsSelected = state;
             }
         }
 
@@ -111,11 +111,11 @@ namespace Salesforce_Data_Dictionary_Creator
                 if (answer != null && answer != "")
                 {
                     bool duplicate = false;
-                    foreach (var item in I_Exclusions.Items)
+                    foreach (MainWindow.MySettings.PicklistExclusions item in I_Exclusions.Items)
                     {
                         // Field names are matched ignoring case, so "Status__c" and "status__c"
                         // count as the same entry.
-                        if (string.Equals(((MainWindow.MySettings.PicklistExclusions)item).Value, answer, StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(item.Value, answer, StringComparison.OrdinalIgnoreCase))
                         {
                             duplicate = true;
                             WindowAlert w2 = new WindowAlert(this, "Duplicate", "The value you entered already exists.");
