@@ -211,11 +211,11 @@ namespace Salesforce_Data_Dictionary_Creator
 
         private void B_Delete_Click(object sender, RoutedEventArgs e)
         {
-            // i-- then i++ keeps i at 0, so each pass removes the first selected item. Removing an
-            // item also drops it from SelectedItems, so the loop ends when none are left.
-            for (int i = 0; i < I_Exclusions.SelectedItems.Count; i--, i++)
+            // Each pass removes the first selected item. Removing an item also drops it from
+            // SelectedItems, so the loop ends when none are left.
+            while (I_Exclusions.SelectedItems.Count > 0)
             {
-                I_Exclusions.Items.Remove(I_Exclusions.SelectedItems[i]);
+                I_Exclusions.Items.Remove(I_Exclusions.SelectedItems[0]);
             }
         }
 

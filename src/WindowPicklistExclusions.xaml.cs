@@ -136,11 +136,11 @@ namespace Salesforce_Data_Dictionary_Creator
 
         private void B_Delete_Click(object sender, RoutedEventArgs e)
         {
-            // i-- then i++ leave i at 0, so each pass removes the first selected row. Removing a
-            // row shrinks SelectedItems, and the loop stops once the selection is empty.
-            for (int i = 0; i < I_Exclusions.SelectedItems.Count; i--, i++)
+            // Each pass removes the first selected row. Removing a row shrinks SelectedItems, and
+            // the loop stops once the selection is empty.
+            while (I_Exclusions.SelectedItems.Count > 0)
             {
-                this.I_Exclusions.Items.Remove(this.I_Exclusions.SelectedItems[i]);
+                this.I_Exclusions.Items.Remove(this.I_Exclusions.SelectedItems[0]);
             }
         }
     }
