@@ -221,11 +221,11 @@ namespace Salesforce_Data_Dictionary_Creator
 
         private void B_Add_Click(object sender, RoutedEventArgs e)
         {
-            WindowInputFieldExclusion x = new WindowInputFieldExclusion(this);
-            if (x.ShowDialog() == true)
+            WindowInputFieldExclusion w = new WindowInputFieldExclusion(this);
+            if (w.ShowDialog() == true)
             {
-                string theField = x.GetField;
-                string theObject = x.GetObject;
+                string theField = w.GetField;
+                string theObject = w.GetObject;
                 // An empty field is rejected, but an empty object name is accepted.
                 if (theField != null && theField != "" && theObject != null)
                 {
@@ -237,8 +237,8 @@ namespace Salesforce_Data_Dictionary_Creator
                         if (String.Equals(item.Field, theField, StringComparison.OrdinalIgnoreCase) && String.Equals(item.Object, theObject, StringComparison.OrdinalIgnoreCase))
                         {
                             itemExists = true;
-                            WindowAlert y = new WindowAlert(this, "Duplicate", "The value you entered already exists.");
-                            y.ShowDialog();
+                            WindowAlert alert = new WindowAlert(this, "Duplicate", "The value you entered already exists.");
+                            alert.ShowDialog();
                             break;
                         }
                     }

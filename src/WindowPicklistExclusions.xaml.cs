@@ -118,8 +118,8 @@ namespace Salesforce_Data_Dictionary_Creator
                         if (string.Equals(item.Value, answer, StringComparison.OrdinalIgnoreCase))
                         {
                             duplicate = true;
-                            WindowAlert w2 = new WindowAlert(this, "Duplicate", "The value you entered already exists.");
-                            w2.ShowDialog();
+                            WindowAlert alert = new WindowAlert(this, "Duplicate", "The value you entered already exists.");
+                            alert.ShowDialog();
                             break;
                         }
                     }
