@@ -80,11 +80,11 @@ namespace Salesforce_Data_Dictionary_Creator
         /// </summary>
         public void updateIcon()
         {
-            Thread thrd0 = new Thread(new ThreadStart(updateIconThread))
+            Thread thread = new Thread(new ThreadStart(updateIconThread))
             {
                 IsBackground = true
             };
-            thrd0.Start();
+            thread.Start();
         }
         /// <summary>
         /// Polls every 100 ms until the check is done, then enables Activate and shows the
@@ -184,11 +184,11 @@ namespace Salesforce_Data_Dictionary_Creator
         {
             if (!string.IsNullOrEmpty(I_Password.Password))
             {
-                Thread thr0 = new Thread(new ThreadStart(SelectPassword))
+                Thread thread = new Thread(new ThreadStart(SelectPassword))
                 {
                     IsBackground = true
                 };
-                thr0.Start();
+                thread.Start();
             }
         }
 
