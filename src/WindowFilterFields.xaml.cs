@@ -69,11 +69,11 @@ namespace Salesforce_Data_Dictionary_Creator
             {
                 R_Managed_1.IsChecked = true;
             }
-            foreach(MainWindow.MySettings.FieldExclusions thisException in theSettings.S_Field_Exclusions)
+            foreach(MainWindow.MySettings.FieldExclusions thisExclusion in theSettings.S_Field_Exclusions)
             {
                 // New objects are added here, so ticking rows in the list does not change
                 // theSettings until Answer is read.
-                I_Exclusions.Items.Add(new MainWindow.MySettings.FieldExclusions(thisException.IsSelected, thisException.Field, thisException.Object));
+                I_Exclusions.Items.Add(new MainWindow.MySettings.FieldExclusions(thisExclusion.IsSelected, thisExclusion.Field, thisExclusion.Object));
             }
             // Setting IsChecked to the value it already has raises no Checked or Unchecked event,
             // so the enabled state is set explicitly here.
